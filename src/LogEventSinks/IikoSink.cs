@@ -26,25 +26,24 @@ namespace Plugin.Extension.LogEventSinks
         /// <param name="logEvent"></param>
         public void Emit(LogEvent logEvent)
         {
-            // A null format provider renders with the current culture.
+            // A null format provider renders with the invariant culture.
             var message = logEvent.RenderMessage(_formatProvider);
 
-            // Errors with an exception are checked first so the exception reaches the host log
-            // along with the message.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            // Errors and fatal events with an exception are checked first so the exception reaches
+            // the host log along with the message.
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 Resto.Front.Api.PluginContext.Log.Error(message, logEvent.Exception);
                 return;
             }
 
-            if (logEvent.Level == LogEventLevel.Error)
+            if (logEvent.Level >= LogEventLevel.Error)
             {
                 Resto.Front.Api.PluginContext.Log.Error(message);
                 return;
             }
 
-            // Only Information maps to info; Verbose, Debug, Warning and Fatal all fall through to
-            // a warning, so Fatal is never logged as an error.
+            // Only Information maps to info; Verbose, Debug and Warning all fall through to a warning.
             if (logEvent.Level == LogEventLevel.Information)
             {
                 Resto.Front.Api.PluginContext.Log.Info(message);

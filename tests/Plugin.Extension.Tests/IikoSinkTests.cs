@@ -47,6 +47,8 @@ namespace Plugin.Extension.Tests
         [InlineData(LogEventLevel.Information, false, "INFO")]
         [InlineData(LogEventLevel.Error, false, "ERROR")]
         [InlineData(LogEventLevel.Error, true, "ERROR")]
+        [InlineData(LogEventLevel.Fatal, false, "ERROR")]
+        [InlineData(LogEventLevel.Fatal, true, "ERROR")]
         public void EventReachesPluginLogAtItsLevel(LogEventLevel level, bool withException, string expected)
         {
             var exception = withException ? new InvalidOperationException("Payment declined") : null;
